@@ -94,6 +94,7 @@ public class PauseScript : MonoBehaviour {
 		}
 		// These statics outlive the scene load, so they are cleared before leaving.
 		isGameOver = false;
+		isPauseMenu = false;
 		Application.LoadLevel (0);
 	}
 

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class SoundSetting : MonoBehaviour {
+	public static bool isSoundOFF;
+}
