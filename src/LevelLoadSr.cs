@@ -44,6 +44,7 @@ public class LevelLoadSr : MonoBehaviour {
 			PauseScript.issound = false;
 		}
 		ExitMenuSr.isHomepage = false;
+		PauseScript.isPauseMenu = false;
 		Application.LoadLevel (0);
 	}
 

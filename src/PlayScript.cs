@@ -15,13 +15,15 @@ public class PlayScript : MonoBehaviour {
 	public string visiterName = "Daring Dreamers";
 	public string localName = "Blue Falcons";
 	void Start () {
-		// Writes this button's text as the saved name on every load, before any team is picked.
+		// Keeps the saved colour and name; this button's text is saved as the name only while none is saved.
 		if (localOrVisit == "Local") {
-			Selected = "Blue";
-			PlayerPrefs.SetString ("localname", buttonText.text.ToString ());
+			Selected = PlayerPrefs.GetString ("Local", "Blue");
+			if (PlayerPrefs.GetString ("localname") == string.Empty)
+				PlayerPrefs.SetString ("localname", buttonText.text.ToString ());
 		} else {
-			Selected = "Green";
-			PlayerPrefs.SetString ("visitername", buttonText.text.ToString ());
+			Selected = PlayerPrefs.GetString ("Visit", "Green");
+			if (PlayerPrefs.GetString ("visitername") == string.Empty)
+				PlayerPrefs.SetString ("visitername", buttonText.text.ToString ());
 		}
 		StartApp.StartAppWrapper.init ();
 		StartApp.StartAppWrapper.loadAd ();
@@ -35,9 +37,9 @@ public class PlayScript : MonoBehaviour {
 	public void setTeam(string team)
 	{
 		Selected = team;
-		// count is static, so picks on the local and visitor screens add to the same total; the
-		// second pick shows an ad and returns to scene 0.
-		count++;
+		// count is static and holds a bit for each side picked (1 local, 2 visitor); once both
+		// sides are picked it shows an ad and returns to scene 0.
+		count |= localOrVisit == "Local" ? 1 : 2;
 		PlayerPrefs.SetInt ("go", 1);
 		if(localOrVisit=="Local")
 		{
@@ -60,7 +62,7 @@ public class PlayScript : MonoBehaviour {
 		selectionImg [3].SetActive (false);
 		selObj.SetActive(true);
 		PlayerPrefs.SetString (localOrVisit, Selected);
-		if (count >= 2) {
+		if (count == 3) {
 
 			StartApp.StartAppWrapper.showAd ();
 			StartApp.StartAppWrapper.loadAd ();

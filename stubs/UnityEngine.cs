@@ -98,7 +98,7 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, object> prefs = new Dictionary<string, object>();
 
-		public static string GetString(string key) => prefs.GetValueOrDefault(key) as string ?? string.Empty;
+		public static string GetString(string key, string defaultValue = "") => prefs.GetValueOrDefault(key) as string ?? defaultValue;
 		public static int GetInt(string key) => prefs.GetValueOrDefault(key) as int? ?? 0;
 		public static void SetString(string key, string value) => prefs[key] = value;
 		public static void SetInt(string key, int value) => prefs[key] = value;

@@ -49,7 +49,7 @@ public class JobTests
 		SoundSetting.isSoundOFF = AudioListener.pause = false;
 		Do("escape", "Menu backtoMainMenu");
 		Assert.Equal(0, Application.loadedLevel);
-		Assert.False(AudioListener.pause || SoundSetting.isSoundOFF || PauseScript.issound);
+		Assert.False(AudioListener.pause || SoundSetting.isSoundOFF || PauseScript.issound || PauseScript.isPauseMenu);
 		Do("Menu TeamMenu");
 		Assert.Equal(1, Application.loadedLevel);
 	}
@@ -76,16 +76,21 @@ public class JobTests
 	public void TeamPicksAreSavedAndThePlayLoadsTheMatch()
 	{
 		Load(1);
+		Do("Visit0 playMenu");
+		Assert.Equal("Football_match", Application.loadedLevelName);
+		Assert.Equal("Green", PlayerPrefs.GetString("Visit"));
+
+		Load(1);
 		Do("Local2 setTeam Red");
 		Assert.Contains("shown [LocalMark2]", Program.State());
 		Do("Visit1 setTeam Yellow");
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.Equal("Red|Yellow|Putting Pirates|Daring Dreamers|2|1", Saved());
 
+		// Reopening the team screen and playing keeps the earlier picks.
 		Load(1);
 		Do("Visit0 playMenu");
-		Assert.Equal("Football_match", Application.loadedLevelName);
-		Assert.Equal("Green", PlayerPrefs.GetString("Visit"));
+		Assert.Equal("Red|Yellow|Putting Pirates|Daring Dreamers|2|1", Saved());
 	}
 
 	[Fact]
