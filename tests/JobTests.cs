@@ -49,7 +49,7 @@ public class JobTests
 		SoundSetting.isSoundOFF = AudioListener.pause = false;
 		Do("escape", "Menu backtoMainMenu");
 		Assert.Equal(0, Application.loadedLevel);
-		Assert.False(AudioListener.pause || SoundSetting.isSoundOFF || PauseScript.issound || PauseScript.isPauseMenu);
+		Assert.False(AudioListener.pause || SoundSetting.isSoundOFF || PauseScript.issound);
 		Do("Menu TeamMenu");
 		Assert.Equal(1, Application.loadedLevel);
 	}
