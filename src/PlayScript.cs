@@ -10,7 +10,7 @@ public class PlayScript : MonoBehaviour {
 	public Text buttonText;
 	public GameObject[] selectionImg;
 	public GameObject selObj;
-	static int count;
+	static int pickedSides;
 	public int icon;
 	public string visiterName = "Daring Dreamers";
 	public string localName = "Blue Falcons";
@@ -37,9 +37,9 @@ public class PlayScript : MonoBehaviour {
 	public void setTeam(string team)
 	{
 		Selected = team;
-		// count is static and holds a bit for each side picked (1 local, 2 visitor); once both
+		// pickedSides is static and holds a bit for each side picked (1 local, 2 visitor); once both
 		// sides are picked it shows an ad and returns to scene 0.
-		count |= localOrVisit == "Local" ? 1 : 2;
+		pickedSides |= localOrVisit == "Local" ? 1 : 2;
 		PlayerPrefs.SetInt ("go", 1);
 		if(localOrVisit=="Local")
 		{
@@ -62,12 +62,12 @@ public class PlayScript : MonoBehaviour {
 		selectionImg [3].SetActive (false);
 		selObj.SetActive(true);
 		PlayerPrefs.SetString (localOrVisit, Selected);
-		if (count == 3) {
+		if (pickedSides == 3) {
 
 			StartApp.StartAppWrapper.showAd ();
 			StartApp.StartAppWrapper.loadAd ();
 			Application.LoadLevel (0);
-			count =0;
+			pickedSides =0;
 		}
 	}
 }
