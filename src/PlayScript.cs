@@ -19,11 +19,11 @@ public class PlayScript : MonoBehaviour {
 		if (localOrVisit == "Local") {
 			Selected = PlayerPrefs.GetString ("Local", "Blue");
 			if (PlayerPrefs.GetString ("localname") == string.Empty)
-				PlayerPrefs.SetString ("localname", buttonText.text.ToString ());
+				PlayerPrefs.SetString ("localname", buttonText.text);
 		} else {
 			Selected = PlayerPrefs.GetString ("Visit", "Green");
 			if (PlayerPrefs.GetString ("visitername") == string.Empty)
-				PlayerPrefs.SetString ("visitername", buttonText.text.ToString ());
+				PlayerPrefs.SetString ("visitername", buttonText.text);
 		}
 		StartApp.StartAppWrapper.init ();
 		StartApp.StartAppWrapper.loadAd ();
@@ -43,12 +43,12 @@ public class PlayScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("go", 1);
 		if(localOrVisit=="Local")
 		{
-				PlayerPrefs.SetString ("localname", buttonText.text.ToString ());
+				PlayerPrefs.SetString ("localname", buttonText.text);
 				PlayerPrefs.SetInt ("iconl", icon);
 		}
 		else
 		{
-				PlayerPrefs.SetString ("visitername", buttonText.text.ToString ());
+				PlayerPrefs.SetString ("visitername", buttonText.text);
 				PlayerPrefs.SetInt ("iconv", icon);
 		}
 		// The arrays need at least four entries each.
